@@ -233,11 +233,11 @@ namespace HP25LP
                                  // and any gaps between records are counted in it.
                                  Size = MaxAddr - MinAddr;
 
-                                 for (i=0;i<RecData[0];i++) 
-                                     Buffer[RecAddr-StartAddr+i] = RecData[i+4];
-
                                  LastAddr = RecAddr;
                               }
+                              // The y data bytes from RecData[x] on lie inside the buffer.
+                              for (i=0;i<y;i++) 
+                                  Buffer[RecAddr-StartAddr+i] = RecData[x+i];
                            }
                            break;
                        case EIPENTRY:

@@ -25,6 +25,8 @@ namespace HP25LP
             SetDesktopLocation(Globals.App.Left + Globals.App.Width, Globals.App.Top);
             vScrollBar1.Maximum = Globals.App.opcodebuf.Length;
             Loaded = true;
+            // Mono scales the controls to the font after the first layout, so it is done again.
+            opcodedisplay_SizeChanged(this, EventArgs.Empty);
         }
 
         private void opcodedisplay_FormClosed(object sender, FormClosedEventArgs e)
@@ -85,10 +87,10 @@ namespace HP25LP
                 else
                     line[i] = "";
 
-                // This builds the offset of the eleventh row: each earlier row plus its
-                // two-character line break.
+                // This builds the offset of the eleventh row: each earlier row plus its line
+                // break, the Environment.NewLine that the TextBox joins Lines with.
                 if (i < 10)
-                    selectionstart +=line[i].Length+2;
+                    selectionstart +=line[i].Length+Environment.NewLine.Length;
 
                 j++;
             }

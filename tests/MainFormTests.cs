@@ -36,6 +36,16 @@ namespace HP25LP.Tests
             typeof(Control).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { e });
         }
 
+        /// <summary>
+        /// Shows the main window and opens the code window from it at the processor's PC.
+        /// </summary>
+        TextBox OpenCodeWindow()
+        {
+            form.Show();
+            form.ShowCodeWindow();
+            return Find<TextBox>(form.CodeWindow, "textBoxDisassembly");
+        }
+
         [Fact]
         public void StartAppliesTheSavedStartupPreferences()
         {
@@ -69,10 +79,8 @@ namespace HP25LP.Tests
         [Fact]
         public void CodeWindowHighlightsTheCurrentStep()
         {
-            form.Show();
             form.CPU.PC = 0x20;
-            form.ShowCodeWindow();
-            TextBox box = Find<TextBox>(form.CodeWindow, "textBoxDisassembly");
+            TextBox box = OpenCodeWindow();
             Assert.Equal(form.opcodebuf[0x20], box.Lines[10]);
             Assert.Equal(form.opcodebuf[0x20], box.SelectedText);
             VScrollBar bar = Find<VScrollBar>(form.CodeWindow, "vScrollBar1");
@@ -82,13 +90,11 @@ namespace HP25LP.Tests
         [Fact]
         public void CodeWindowShowsTheCounts()
         {
-            form.Show();
             form.CPU.PC = 0x20;
             form.programflow[0x20] = 5;
             form.programflow[0x21] = 12345;
             form.ShowInstructionCount = true;
-            form.ShowCodeWindow();
-            string[] lines = Find<TextBox>(form.CodeWindow, "textBoxDisassembly").Lines;
+            string[] lines = OpenCodeWindow().Lines;
             Assert.Equal("001F:         00   ", lines[9]);
             Assert.Equal("0020:       5 00   ", lines[10]);
             Assert.Equal("0021:  >9999  00   ", lines[11]);
@@ -97,10 +103,8 @@ namespace HP25LP.Tests
         [Fact]
         public void EditedCodeIsKeptAndSavedOnClose()
         {
-            form.Show();
             form.CPU.PC = 0x20;
-            form.ShowCodeWindow();
-            TextBox box = Find<TextBox>(form.CodeWindow, "textBoxDisassembly");
+            TextBox box = OpenCodeWindow();
             int row = box.Text.IndexOf(form.opcodebuf[0x20]);
 
             // A label column is overwritten in place.
@@ -132,8 +136,7 @@ namespace HP25LP.Tests
         [Fact]
         public void RunCountsEachStepUntilStopped()
         {
-            form.Show();
-            form.ShowCodeWindow();
+            TextBox box = OpenCodeWindow();
             Button run = Find<Button>(form, "buttonRun");
             run.PerformClick();
             Assert.Equal("Stop", run.Text);
@@ -146,7 +149,7 @@ namespace HP25LP.Tests
             Assert.True(pc >= 3);
             Assert.Equal(Enumerable.Repeat(1, pc), form.programflow.Take(pc));
             Assert.Equal(pc, form.programflow.Sum());
-            Assert.Equal(form.opcodebuf[pc], Find<TextBox>(form.CodeWindow, "textBoxDisassembly").SelectedText);
+            Assert.Equal(form.opcodebuf[pc], box.SelectedText);
         }
 
         [Fact]

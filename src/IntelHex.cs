@@ -105,7 +105,8 @@ namespace HP25LP
                     y = htol(s.Substring(1,2));
                     if (y<0)
                     {
-                        return 4;
+                        State = WRONGFORMAT;
+                        break;
                     }
                     // The full record length is checked before any Substring call, so a short line
                     // is reported as WRONGFORMAT rather than falling into the catch.

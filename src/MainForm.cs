@@ -74,7 +74,7 @@ namespace HP25LP
             if (result == 0)
                 return;
 
-            // 1 to 4 come alone; the others are flags that add up.
+            // 1 to 3 come alone; the others are flags that add up.
             string message = "";
             switch (result)
             {
@@ -86,9 +86,6 @@ namespace HP25LP
                     break;
                 case IntelHex.WRONGCHECKSUM:
                     message = "A record has a wrong checksum.\n";
-                    break;
-                case 4:
-                    message = "A record's byte count is not hex.\n";
                     break;
             }
             if ((result & IntelHex.WRONGADDR) != 0)

@@ -159,10 +159,11 @@ namespace HP25LP
                     {
                         Globals.App.opcodebuf[j] = textBoxDisassembly.Lines[i];
                     }
-                    else
+                    else if (textBoxDisassembly.Lines[i].Length >= 19)
                     {
                         // With counts shown, the first 19 characters come from the buffer, so the
-                        // count column never reaches the code.
+                        // count column never reaches the code. Rows shorter than that are not
+                        // written back.
                         Globals.App.opcodebuf[j] = Globals.App.opcodebuf[j].Substring(0, 19) + textBoxDisassembly.Lines[i].Substring(19);
                     }
                 }
@@ -186,9 +187,9 @@ namespace HP25LP
             string line = text.Text.Substring(ofs, selofs);
 
             // Enter is refused so the row count keeps matching the buffer. Columns 0-6 and 14-18
-            // are read-only. Column 19 takes only printable keys, so Backspace there cannot erase
-            // column 18.
-            if (e.KeyChar == '\r' || (selofs < 20 && (selofs < 7 || selofs >= 14) && (selofs != 19 || e.KeyChar < ' ')))
+            // are read-only, and so are columns 7-13 while the counts are shown. Columns 7-13 and
+            // 19 take only printable keys, so Backspace there cannot erase the column before.
+            if (e.KeyChar == '\r' || (selofs < 20 && (selofs < 7 || selofs >= 14 || Globals.App.ShowInstructionCount || e.KeyChar < ' ') && (selofs != 19 || e.KeyChar < ' ')))
             {
                 e.Handled = true;
                 return;

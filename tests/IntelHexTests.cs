@@ -61,7 +61,7 @@ namespace HP25LP.Tests
             Assert.Equal(IntelHex.WRONGFORMAT, Load(rom, 0, 0, ":0100"));
             Assert.Equal(IntelHex.WRONGFORMAT, Load(rom, 0, 0, ":02000000AA"));
             Assert.Equal(IntelHex.WRONGCHECKSUM, Load(rom, 0, 0, data.Substring(0, data.Length - 2) + "00"));
-            Assert.Equal(4, Load(rom, 0, 0, ":G1000000120D"));
+            Assert.Equal(IntelHex.WRONGFORMAT, Load(rom, 0, 0, ":G1000000120D"));
             Assert.Equal(IntelHex.WRONGADDR, Load(rom, 0, 0, Record(0, 0x40, 0x12)));
             Assert.Equal(IntelHex.NOSTARTRECORD, Load(rom, 0, 2, data, End));
             Assert.Equal(IntelHex.NOENDRECORD, Load(rom, 0, 4, data));

@@ -134,6 +134,30 @@ namespace HP25LP.Tests
         }
 
         [Fact]
+        public void EditingKeepsTheColumnsInPlace()
+        {
+            form.CPU.PC = 0x20;
+            TextBox box = OpenCodeWindow();
+            int row = box.Text.IndexOf(form.opcodebuf[0x20]);
+            // Backspace in the label column would pull the byte column left.
+            KeyPressEventArgs key = new KeyPressEventArgs('\b');
+            box.SelectionStart = row + 7;
+            Raise(box, "OnKeyPress", key);
+            Assert.True(key.Handled);
+
+            // With counts shown the label columns are read-only, and a row cut short is left alone.
+            form.ShowInstructionCount = true;
+            form.CodeWindow.ShowDisassembly(0x20);
+            key = new KeyPressEventArgs('Z');
+            box.SelectionStart = row + 8;
+            Raise(box, "OnKeyPress", key);
+            Assert.True(key.Handled);
+            box.Text = box.Text.Remove(row + 15, 1);
+            Raise(box, "OnKeyUp", new KeyEventArgs(Keys.Delete));
+            Assert.Equal("0020:         00   ", form.opcodebuf[0x20]);
+        }
+
+        [Fact]
         public void RunCountsEachStepUntilStopped()
         {
             TextBox box = OpenCodeWindow();

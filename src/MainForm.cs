@@ -39,7 +39,7 @@ namespace HP25LP
         /// </summary>
         public int LoadHex(string FileName)
         {
-            ROM = new byte[8192];
+            ROM = new byte[ROM.Length];
             // Start address 0, checksum tested, end record required.
             int result = new IntelHex().Load(FileName, ref ROM, 0, 4);
             ListROM();

@@ -16,9 +16,9 @@ namespace HP25LP.Tests
             prefs.ToolTips = true;
             prefs.Shown += delegate
             {
-                Assert.Equal("1f", prefs.Controls.Find("textBoxInitValue", true)[0].Text);
-                Assert.True(((CheckBox)prefs.Controls.Find("checkBoxToolTips", true)[0]).Checked);
                 TextBox init = (TextBox)prefs.Controls.Find("textBoxInitValue", true)[0];
+                Assert.Equal("1f", init.Text);
+                Assert.True(((CheckBox)prefs.Controls.Find("checkBoxToolTips", true)[0]).Checked);
                 init.Focus();
                 init.Text = initValue;
                 ((CheckBox)prefs.Controls.Find("checkBoxShowCode", true)[0]).Checked = true;

@@ -55,7 +55,7 @@ namespace HP25LP
             else
               return (-1);
             x = x<<4;
-            x += (int)c;
+            x += c;
           }
           return x;
         }
@@ -169,7 +169,7 @@ namespace HP25LP
                            // The segment offset is scaled by 16 and the upper linear word by
                            // 65536. For example, Offset 0x1000, ESegment 0x0002 and record address
                            // 0x0010 give 0x0010 + 0x10000 + 0x20000 = 0x30010.
-                           UInt32 RecAddr = (UInt32)(((UInt32)RecData[1]<<8) | RecData[2]) + (((UInt32)Offset)<<4) + (((UInt32)ESegment)<<16);
+                           UInt32 RecAddr = (((UInt32)RecData[1]<<8) | RecData[2]) + (((UInt32)Offset)<<4) + (((UInt32)ESegment)<<16);
 
                            // With a null buffer the file is only parsed and checked, and no data
                            // is copied.
@@ -179,7 +179,7 @@ namespace HP25LP
                                   Result |= DESCENDINGADRESS;
 
                               x = 4;
-                              y = (int)RecData[0];
+                              y = RecData[0];
                               // The part of the record below StartAddr is skipped by moving the
                               // data index forward and shortening the count.
                               if (RecAddr < StartAddr) 
@@ -205,7 +205,7 @@ namespace HP25LP
 
                                  if (RecAddr + RecData[0] > MaxAddrOutOfRange)
                                  {
-                                    MaxAddrOutOfRange = (uint)(RecAddr + RecData[0]);
+                                    MaxAddrOutOfRange = RecAddr + RecData[0];
                                  }
 
                                  // Only the bytes that still fit below the buffer end are kept.
@@ -228,7 +228,7 @@ namespace HP25LP
 
                                  if (RecAddr + RecData[0] > MaxAddr)
                                  {
-                                    MaxAddr = (uint)(RecAddr + RecData[0]);
+                                    MaxAddr = RecAddr + RecData[0];
                                  }
                                  // The span runs from the lowest to the highest loaded address,
                                  // and any gaps between records are counted in it.

@@ -142,8 +142,6 @@ namespace HP25LP
 
         private void textBoxDisassembly_KeyUp(object sender, KeyEventArgs e)
         {
-            TextBox text = (TextBox)sender;
- 
             int i, j;
 
             // This uses the same row-to-entry mapping as ShowDisassembly, so the text must still
@@ -184,7 +182,6 @@ namespace HP25LP
                     break;
             }
             selofs = text.SelectionStart - ofs;
-            string line = text.Text.Substring(ofs, selofs);
 
             // Enter is refused so the row count keeps matching the buffer. Columns 0-6 and 14-18
             // are read-only, and so are columns 7-13 while the counts are shown. Columns 7-13 and

@@ -67,7 +67,7 @@ namespace HP25LP
             UInt16       Offset    = 0;
             byte         Type      = 0;
             byte         Cks       = 0;
-            UInt16       ESegment  = 0;
+            UInt16       UpperLinearAddr = 0;
             UInt32       LastAddr  = 0;
             int          State     = 0;
             int          Result    = 0;
@@ -160,16 +160,16 @@ namespace HP25LP
                            Offset = (UInt16)((RecData[4]<<8) | RecData[5]);
                            break;
                         case XADRRECORD:
-                           ESegment = (UInt16)((RecData[4]<<8) | RecData[5]);
+                           UpperLinearAddr = (UInt16)((RecData[4]<<8) | RecData[5]);
                            // A linear address record clears the segment offset, so only the upper
                            // 16 bits set here apply to later data.
                            Offset=0;
                            break;
                         case DATARECORD:
                            // The segment offset is scaled by 16 and the upper linear word by
-                           // 65536. For example, Offset 0x1000, ESegment 0x0002 and record address
-                           // 0x0010 give 0x0010 + 0x10000 + 0x20000 = 0x30010.
-                           UInt32 RecAddr = (((UInt32)RecData[1]<<8) | RecData[2]) + (((UInt32)Offset)<<4) + (((UInt32)ESegment)<<16);
+                           // 65536. For example, Offset 0x1000, UpperLinearAddr 0x0002 and record
+                           // address 0x0010 give 0x0010 + 0x10000 + 0x20000 = 0x30010.
+                           UInt32 RecAddr = (((UInt32)RecData[1]<<8) | RecData[2]) + (((UInt32)Offset)<<4) + (((UInt32)UpperLinearAddr)<<16);
 
                            // With a null buffer the file is only parsed and checked, and no data
                            // is copied.

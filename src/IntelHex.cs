@@ -25,9 +25,9 @@ namespace HP25LP
         const int ADRESSABOVE = 2;
         const int DESCENDINGADRESS = 4;
 
-        const int NOCHECKSUMTEST = 1;
-        const int CHECKSTARTRECORD = 2;
-        const int CHECKENDRECORD   = 4;
+        public const int NOCHECKSUMTEST = 1;
+        public const int CHECKSTARTRECORD = 2;
+        public const int CHECKENDRECORD   = 4;
         
         uint MinAddr = 0;
         uint MaxAddr = 0;

@@ -41,7 +41,7 @@ namespace HP25LP
         {
             ROM = new byte[ROM.Length];
             // Start address 0, checksum tested, end record required.
-            int result = new IntelHex().Load(FileName, ref ROM, 0, 4);
+            int result = new IntelHex().Load(FileName, ref ROM, 0, IntelHex.CHECKENDRECORD);
             ListROM();
             return result;
         }
